@@ -12,6 +12,8 @@ namespace Shared.Tests
     /// </summary>
     public class ConfigXmlDataTests
     {
+        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(ConfigXmlData));
+
         private class XmlDataEncoder : ConfigFileEncoder<ConfigXmlData>
         {
             private readonly string _path;
@@ -25,7 +27,7 @@ namespace Shared.Tests
             {
                 using (var writer = GetStreamWriter(_path))
                 {
-                    new XmlSerializer(typeof(ConfigXmlData)).Serialize(writer, data);
+                    Serializer.Serialize(writer, data);
                 }
             }
         }
@@ -34,7 +36,7 @@ namespace Shared.Tests
         {
             using (var reader = File.OpenText(path))
             {
-                return (ConfigXmlData)new XmlSerializer(typeof(ConfigXmlData)).Deserialize(reader);
+                return (ConfigXmlData)Serializer.Deserialize(reader);
             }
         }
 

@@ -46,7 +46,7 @@ namespace Shared.Tests
             var created = new Lazy<Item>(() => new Item(disposed, "created"));
             Assert.NotNull(created.Value);
             var neverCreated = new Lazy<Item>(() => new Item(disposed, "never"));
-            var unused = neverCreated;
+            var original = neverCreated;
 
             DisposableHelper.TryDisposeAndSetToNull(ref item);
             DisposableHelper.TryDisposeAndSetToNull(ref created);
@@ -55,7 +55,7 @@ namespace Shared.Tests
             Assert.Equal(new[] { "item", "created" }, disposed);
             Assert.Null(item);
             Assert.Null(created);
-            Assert.Same(unused, neverCreated);
+            Assert.Same(original, neverCreated);
             Assert.False(neverCreated.IsValueCreated);
         }
     }
