@@ -7,7 +7,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The app config values job: the ranges hold while XmlSerializer reads a file.
+    /// AbstractAppConfig's value ranges hold while XmlSerializer reads a file.
     /// </summary>
     public class AbstractAppConfigTests
     {

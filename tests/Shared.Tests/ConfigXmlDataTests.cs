@@ -8,7 +8,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The config data file job: the XML names that the attributes fix, and rewriting a file.
+    /// ConfigXmlData and ConfigFileEncoder: the XML names that the attributes fix, and rewriting a file.
     /// </summary>
     public class ConfigXmlDataTests
     {

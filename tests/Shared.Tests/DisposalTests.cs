@@ -5,7 +5,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The disposal job: DisposableList and DisposableHelper.
+    /// DisposableList and DisposableHelper.
     /// </summary>
     public class DisposalTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The messaging job: the handler's own channel and the broadcast channel.
+    /// MessageHandler: the handler's own channel and the broadcast channel.
     /// </summary>
     public class MessageHandlerTests
     {

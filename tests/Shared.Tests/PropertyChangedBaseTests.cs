@@ -5,7 +5,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The change notification job.
+    /// PropertyChangedBase raises PropertyChanged only on a change.
     /// </summary>
     public class PropertyChangedBaseTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The task queue job: call order, failures and closing.
+    /// TaskQueue: call order, failures and closing.
     /// </summary>
     public class TaskQueueTests
     {
