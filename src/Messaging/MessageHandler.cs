@@ -22,9 +22,9 @@ namespace Shared.Messaging
             _messenger.Send(messageObject);
         }
 
-        public void Register<T>(object that, Action<T> action)
+        public void Register<T>(object recipient, Action<T> action)
         {
-            _messenger.Register(that, action);
+            _messenger.Register(recipient, action);
         }
 
         public void SendBroadcast<T>(T messageObject)
@@ -32,9 +32,9 @@ namespace Shared.Messaging
             Messenger.Default.Send(messageObject);
         }
 
-        public void RegisterBroadcast<T>(object that, Action<T> action)
+        public void RegisterBroadcast<T>(object recipient, Action<T> action)
         {
-            Messenger.Default.Register(that, action);
+            Messenger.Default.Register(recipient, action);
         }
     }
 }

@@ -10,10 +10,10 @@ namespace Shared.Messaging.Interface
     {
         void Send<T>(T messageObject);
 
-        void Register<T>(object that, Action<T> action);
+        void Register<T>(object recipient, Action<T> action);
 
         void SendBroadcast<T>(T messageObject);
 
-        void RegisterBroadcast<T>(object that, Action<T> action);
+        void RegisterBroadcast<T>(object recipient, Action<T> action);
     }
 }
